@@ -1,4 +1,3 @@
-using MySQL.Utilities.Parsing;
 using System.Runtime.InteropServices;
 
 namespace parser

@@ -1,6 +1,5 @@
 using System;
 using MySQL.Base;
-using MySQL.Utility;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
@@ -111,7 +110,7 @@ namespace bec
   /// </summary>
   [StructLayout(LayoutKind.Sequential, Size = 8)]
   [NativeCppClass]
-  struct NodeId
+  public struct NodeId
   {
     private long m_dummy;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 
-using MySQL.Utilities;
 
 namespace vc.cppcli.attributes.ab
 {
