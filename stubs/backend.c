@@ -13,3 +13,16 @@
 /* Memory: Module1.@new and Module1.delete. */
 void *new(size_t size) { return malloc(size); }
 void delete(void *block) { free(block); }
+
+/* SQL editor history: the index of the entry whose details are shown. */
+typedef struct { int current_entry; } DbSqlEditorHistory;
+
+/* Read by DbSqlEditorHistoryWrapper.current_entry(). */
+int GetHistoryEntryCount(DbSqlEditorHistory *history) { return history->current_entry; }
+
+/* Called by DbSqlEditorHistoryWrapper.current_entry(int): sets that index. */
+void SetHistoryFlags(DbSqlEditorHistory *history, int index) { history->current_entry = index; }
+
+/* The host's part, for the tests and the example. */
+
+DbSqlEditorHistory *make_history(void) { return calloc(1, sizeof(DbSqlEditorHistory)); }

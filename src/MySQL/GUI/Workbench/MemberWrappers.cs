@@ -20,6 +20,15 @@ namespace MySQL.GUI.Workbench
     /// </summary>
     private MySQL.Grt.VarGridModelWrapper _entries_model = null;
     private MySQL.Grt.VarGridModelWrapper _details_model = null;
+
+    /// <summary>
+    /// Wraps the native history that history holds; Dispose releases it.
+    /// </summary>
+    public DbSqlEditorHistoryWrapper(MySQL.Grt.HistoryHandle history)
+    {
+      _ref = history;
+    }
+
     /// <summary>
     /// The unmanaged ref that can contain an instance of a c::DbSqlEditorHistory or a derived class.
     /// </summary>
