@@ -23,6 +23,114 @@ int GetHistoryEntryCount(DbSqlEditorHistory *history) { return history->current_
 /* Called by DbSqlEditorHistoryWrapper.current_entry(int): sets that index. */
 void SetHistoryFlags(DbSqlEditorHistory *history, int index) { history->current_entry = index; }
 
+/* bec::NodeId, 8 bytes: here the index of an overview item. */
+typedef struct { int64_t index; } NodeId;
+
+/* Called by bec.NodeId.AssignFrom. */
+NodeId *CopyNodeId(NodeId *target, NodeId *source) { *target = *source; return target; }
+
+/* Called by bec.NodeId.ReleaseNode. */
+void ReleaseNodeId(NodeId *node) { node->index = -1; }
+
+/* The overview: a flat list of items; the add node is the one just past the last item. */
+#define MAX_ITEMS 256
+typedef struct { int id; bool selected, marked; } Item;
+typedef struct {
+  int count, fields, focused, next_id;
+  bool marking;              /* between begin_selection_marking and end_selection_marking */
+  Item items[MAX_ITEMS];     /* marked: the selection when marking began */
+} OverviewBE;
+
+static int item_index(OverviewBE *overview, NodeId *node)
+{
+  return node->index >= 0 && node->index < overview->count ? (int)node->index : -1;
+}
+
+static void remove_item(OverviewBE *overview, int i)
+{
+  memmove(&overview->items[i], &overview->items[i + 1], (overview->count - i - 1) * sizeof(Item));
+  overview->count--;
+}
+
+/* Called by Overview.select_node: while selection marking is on, the item's selection is the
+   marked selection inverted for that item; else it becomes the only selected item. */
+void ExpandOverviewNode(OverviewBE *overview, NodeId *node)
+{
+  int i = item_index(overview, node);
+  if (i < 0)
+    return;
+  if (overview->marking) {
+    overview->items[i].selected = !overview->items[i].marked;
+    return;
+  }
+  for (int j = 0; j < overview->count; j++)
+    overview->items[j].selected = j == i;
+}
+
+/* Called by Overview.focus_node. */
+void SelectOverviewNode(OverviewBE *overview, NodeId *node) { overview->focused = item_index(overview, node); }
+
+/* Called by Overview.begin_selection_marking: keeps the current selection. */
+void RefreshOverview(OverviewBE *overview)
+{
+  overview->marking = true;
+  for (int j = 0; j < overview->count; j++)
+    overview->items[j].marked = overview->items[j].selected;
+}
+
+/* Called by Overview.end_selection_marking. */
+void ClearOverview(OverviewBE *overview) { overview->marking = false; }
+
+/* Called by Overview.request_add_object: adds an item when asked on the add node. */
+bool IsOverviewNodeVisible(OverviewBE *overview, NodeId *node)
+{
+  if (node->index != overview->count || overview->count == MAX_ITEMS)
+    return false;
+  overview->items[overview->count++] = (Item){ overview->next_id++, false, false };
+  return true;
+}
+
+/* Called by Overview.request_delete_object: deletes the node's item. */
+bool IsOverviewNodeSelected(OverviewBE *overview, NodeId *node)
+{
+  int i = item_index(overview, node);
+  if (i < 0)
+    return false;
+  remove_item(overview, i);
+  return true;
+}
+
+/* Called by Overview.request_delete_selection: deletes the selected items, returns how many. */
+int GetOverviewCount(OverviewBE *overview)
+{
+  int deleted = 0;
+  for (int j = overview->count - 1; j >= 0; j--)
+    if (overview->items[j].selected) {
+      remove_item(overview, j);
+      deleted++;
+    }
+  return deleted;
+}
+
+/* Called by Overview.get_details_field_count: the number of detail fields of the node. */
+int GetOverviewNodeIndex(OverviewBE *overview, NodeId *node) { return item_index(overview, node) < 0 ? 0 : overview->fields; }
+
 /* The host's part, for the tests and the example. */
 
 DbSqlEditorHistory *make_history(void) { return calloc(1, sizeof(DbSqlEditorHistory)); }
+
+/* An overview of `items` items (ids 0 to items - 1) with `fields` detail fields each. */
+OverviewBE *make_overview(int items, int fields)
+{
+  OverviewBE *overview = calloc(1, sizeof(OverviewBE));
+  overview->fields = fields;
+  overview->focused = -1;
+  while (overview->next_id < items)
+    overview->items[overview->count++].id = overview->next_id++;
+  return overview;
+}
+
+/* The id of the item at index, or -1 past the last item. */
+int overview_item(OverviewBE *overview, int index) { return index < overview->count ? overview->items[index].id : -1; }
+
+void make_node_id(NodeId *node, int index) { node->index = index; }
