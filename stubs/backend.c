@@ -115,6 +115,41 @@ int GetOverviewCount(OverviewBE *overview)
 /* Called by Overview.get_details_field_count: the number of detail fields of the node. */
 int GetOverviewNodeIndex(OverviewBE *overview, NodeId *node) { return item_index(overview, node) < 0 ? 0 : overview->fields; }
 
+/* A slot (boost::function<void(int*)>) around a managed delegate's function pointer. */
+typedef struct { void (*callback)(int *); } DelegateSlot;
+static int live_slot_count;
+
+/* Called by DelegateSlotWrapper.get_slot: builds the slot in the 32 bytes it allocated. */
+DelegateSlot *ConstructDelegateSlot(DelegateSlot *slot, void (*callback)(int *))
+{
+  slot->callback = callback;
+  live_slot_count++;
+  return slot;
+}
+
+/* oal: called by DelegateSlotWrapper.destroy_slot before it deletes the memory: destroys the callback. */
+void oal(DelegateSlot *slot)
+{
+  slot->callback = NULL;
+  live_slot_count--;
+}
+
+/* std::string as NativeLayouts.NativeText lays it out (32 bytes): the heap pointer is used once
+   the capacity is 16 or more. */
+typedef struct {
+  union { char text[16]; char *heap; } data;
+  size_t length, capacity;
+} NativeText;
+
+/* nvb: called by NativeText.ConstructString as nvb(text, true, 0): constructs an empty string in
+   the storage the caller reserved. */
+void nvb(NativeText *text, bool built, size_t length)
+{
+  text->data.text[0] = 0;
+  text->length = 0;
+  text->capacity = 15;
+}
+
 /* The host's part, for the tests and the example. */
 
 DbSqlEditorHistory *make_history(void) { return calloc(1, sizeof(DbSqlEditorHistory)); }
@@ -134,3 +169,20 @@ OverviewBE *make_overview(int items, int fields)
 int overview_item(OverviewBE *overview, int index) { return index < overview->count ? overview->items[index].id : -1; }
 
 void make_node_id(NodeId *node, int index) { node->index = index; }
+
+void invoke_slot(DelegateSlot *slot, int value) { slot->callback(&value); }
+
+int live_slots(void) { return live_slot_count; }
+
+/* Builds a native string holding text and calls callback with it and flag. */
+void call_with_text(void (*callback)(NativeText *, bool *), const char *text, bool flag)
+{
+  NativeText native;
+  native.length = strlen(text);
+  native.capacity = native.length < 16 ? 15 : native.length;
+  char *chars = native.capacity < 16 ? native.data.text : (native.data.heap = malloc(native.length + 1));
+  memcpy(chars, text, native.length + 1);
+  callback(&native, &flag);
+  if (native.capacity >= 16)
+    free(native.data.heap);
+}
