@@ -15,10 +15,7 @@ static unsafe class Program
 
   static string Items(Overview overview)
   {
-    string items = "";
-    for (int i = 0, id; (id = Host.overview_item(overview.get_unmanaged_object(), i)) >= 0; i++)
-      items += " " + id;
-    return "items:" + items;
+    return "items: " + string.Join(" ", Host.Items(overview));
   }
 
   static void Main()

@@ -37,4 +37,15 @@ internal static unsafe class Host
     make_node_id(&node, index);
     return new MySQL.Grt.NodeIdWrapper(&node);
   }
+
+  /// <summary>
+  /// The ids of the overview's items, in order.
+  /// </summary>
+  internal static int[] Items(MySQL.Workbench.Overview overview)
+  {
+    var ids = new System.Collections.Generic.List<int>();
+    for (int id; (id = overview_item(overview.get_unmanaged_object(), ids.Count)) >= 0; )
+      ids.Add(id);
+    return ids.ToArray();
+  }
 }

@@ -5,14 +5,6 @@ namespace BackEnd.Tests
 {
   public unsafe class OverviewTests
   {
-    static int[] Items(Overview overview)
-    {
-      var ids = new System.Collections.Generic.List<int>();
-      for (int id; (id = Host.overview_item(overview.get_unmanaged_object(), ids.Count)) >= 0; )
-        ids.Add(id);
-      return ids.ToArray();
-    }
-
     [Fact]
     public void MarkedSelectionIsDeleted()
     {
@@ -29,7 +21,7 @@ namespace BackEnd.Tests
         overview.end_selection_marking();
 
         Assert.True(overview.request_delete_selection());
-        Assert.Equal(new[] { 0, 1, 3 }, Items(overview));
+        Assert.Equal(new[] { 0, 1, 3 }, Host.Items(overview));
         Assert.False(overview.request_delete_selection());
       }
     }
@@ -41,7 +33,7 @@ namespace BackEnd.Tests
       {
         Assert.False(overview.request_add_object(Host.Node(1)));
         Assert.True(overview.request_add_object(Host.Node(3)));
-        Assert.Equal(new[] { 0, 1, 2, 3 }, Items(overview));
+        Assert.Equal(new[] { 0, 1, 2, 3 }, Host.Items(overview));
         Assert.Equal(4, overview.get_details_field_count(Host.Node(3)));
         Assert.Equal(0, overview.get_details_field_count(Host.Node(4)));
       }
@@ -54,7 +46,7 @@ namespace BackEnd.Tests
       {
         Assert.True(overview.request_delete_object(Host.Node(1)));
         Assert.False(overview.request_delete_object(Host.Node(2)));
-        Assert.Equal(new[] { 0, 2 }, Items(overview));
+        Assert.Equal(new[] { 0, 2 }, Host.Items(overview));
       }
     }
 
