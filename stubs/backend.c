@@ -154,13 +154,13 @@ void nvb(NativeText *text, bool built, size_t length)
 
 DbSqlEditorHistory *make_history(void) { return calloc(1, sizeof(DbSqlEditorHistory)); }
 
-/* An overview of `items` items (ids 0 to items - 1) with `fields` detail fields each. */
+/* An overview of `items` items (ids 0 to items - 1, at most MAX_ITEMS) with `fields` detail fields each. */
 OverviewBE *make_overview(int items, int fields)
 {
   OverviewBE *overview = calloc(1, sizeof(OverviewBE));
   overview->fields = fields;
   overview->focused = -1;
-  while (overview->next_id < items)
+  while (overview->next_id < items && overview->count < MAX_ITEMS)
     overview->items[overview->count++].id = overview->next_id++;
   return overview;
 }
