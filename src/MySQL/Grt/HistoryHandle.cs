@@ -20,6 +20,14 @@ namespace MySQL.Grt
     }
 
     /// <summary>
+    /// The cleanup of a history whose DbSqlEditorHistoryWrapper was never disposed.
+    /// </summary>
+    ~HistoryHandle()
+    {
+      Dispose();
+    }
+
+    /// <summary>
     /// Releases the native history; a second call does nothing.
     /// </summary>
     public unsafe void Dispose()
@@ -28,6 +36,7 @@ namespace MySQL.Grt
         return;
       global::Module1.delete(history);
       history = null;
+      GC.SuppressFinalize(this);
     }
   }
 }
