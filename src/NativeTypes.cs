@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 // The native back end's types that the declarations in Module1 name. Managed code only passes
 // them by pointer (or, for a few, by value) and never reads their contents.
@@ -91,7 +92,8 @@ namespace g.Progress
 namespace mdc
 {
   [NativeCppClass] struct CanvasView { }
-  [NativeCppClass] struct EventState { }
+  // Passed by value, so its size is the native enum's (Module1.HandleDiagramKeyEvent).
+  [NativeCppClass] [StructLayout(LayoutKind.Sequential, Size = 4)] struct EventState { }
   [NativeCppClass] struct KeyInfo { }
   [NativeCppClass] struct MouseButton { }
 }
