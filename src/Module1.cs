@@ -69,7 +69,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
-	internal static extern unsafe int GetHistoryEntryCount(DbSqlEditorHistory* history);
+	internal static extern unsafe int GetCurrentHistoryEntry(DbSqlEditorHistory* history);
 
 	/// <summary>
 	/// Takes the output object as a second pointer and returns a pointer of the same type. This is
@@ -111,7 +111,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
-	internal static extern unsafe void SetHistoryFlags(DbSqlEditorHistory* history, int flags);
+	internal static extern unsafe void SetCurrentHistoryEntry(DbSqlEditorHistory* history, int index);
 
 	/// <summary>
 	/// Both operands are native exception layouts. The returned pointer has the type of target, so
@@ -366,7 +366,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
-	internal static extern unsafe int GetOverviewNodeIndex(wb.OverviewBE* overview, bec.NodeId* node);
+	internal static extern unsafe int GetOverviewDetailsFieldCount(wb.OverviewBE* overview, bec.NodeId* node);
 
 	/// <summary>
 	/// column is a ulong to match a native size_t. A column index widened from a negative int
@@ -389,34 +389,34 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
-	internal static extern unsafe int GetOverviewCount(wb.OverviewBE* overview);
+	internal static extern unsafe int DeleteOverviewSelection(wb.OverviewBE* overview);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool IsOverviewNodeSelected(wb.OverviewBE* overview, bec.NodeId* node);
+	internal static extern unsafe bool RequestDeleteOverviewObject(wb.OverviewBE* overview, bec.NodeId* node);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool IsOverviewNodeVisible(wb.OverviewBE* overview, bec.NodeId* node);
+	internal static extern unsafe bool RequestAddOverviewObject(wb.OverviewBE* overview, bec.NodeId* node);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
-	internal static extern unsafe void ClearOverview(wb.OverviewBE* overview);
+	internal static extern unsafe void EndOverviewSelectionMarking(wb.OverviewBE* overview);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
-	internal static extern unsafe void RefreshOverview(wb.OverviewBE* overview);
+	internal static extern unsafe void BeginOverviewSelectionMarking(wb.OverviewBE* overview);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
-	internal static extern unsafe void SelectOverviewNode(wb.OverviewBE* overview, bec.NodeId* node);
+	internal static extern unsafe void FocusOverviewNode(wb.OverviewBE* overview, bec.NodeId* node);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -426,7 +426,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("",EntryPoint="",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
-	internal static extern unsafe void ExpandOverviewNode(wb.OverviewBE* overview, bec.NodeId* node);
+	internal static extern unsafe void SelectOverviewNode(wb.OverviewBE* overview, bec.NodeId* node);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -960,7 +960,7 @@ internal partial class Module1
 	internal static extern unsafe void RunWbCommand(wb.WBContext* context, NativeLayouts.NativeText* command, bec.ArgumentPool* arguments);
 
 	/// <summary>
-	/// The flags are 64 bits wide, unlike SetHistoryFlags and SetDiagramOptionFlags, which take
+	/// The flags are 64 bits wide, unlike SetDiagramOptionFlags, which takes
 	/// int.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]

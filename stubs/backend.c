@@ -3,7 +3,7 @@
  * which is not rebuilt here. It holds only the entries that the wrappers call, each written from
  * its calling wrapper method, and at the end the host's part, through which the tests and the
  * example create back-end objects as the real host would. The library never calls the host's part.
- * Several entry names do not match their caller's purpose: each follows its caller, named above it.
+ * Each entry follows its calling wrapper method, named above it.
  */
 #include <stdbool.h>
 #include <stdint.h>
@@ -18,10 +18,10 @@ void delete(void *block) { free(block); }
 typedef struct { int current_entry; } DbSqlEditorHistory;
 
 /* Read by DbSqlEditorHistoryWrapper.current_entry(). */
-int GetHistoryEntryCount(DbSqlEditorHistory *history) { return history->current_entry; }
+int GetCurrentHistoryEntry(DbSqlEditorHistory *history) { return history->current_entry; }
 
 /* Called by DbSqlEditorHistoryWrapper.current_entry(int): sets that index. */
-void SetHistoryFlags(DbSqlEditorHistory *history, int index) { history->current_entry = index; }
+void SetCurrentHistoryEntry(DbSqlEditorHistory *history, int index) { history->current_entry = index; }
 
 /* bec::NodeId, 8 bytes: here the index of an overview item. */
 typedef struct { int64_t index; } NodeId;
@@ -54,7 +54,7 @@ static void remove_item(OverviewBE *overview, int i)
 
 /* Called by Overview.select_node: while selection marking is on, the item's selection is the
    marked selection inverted for that item; else it becomes the only selected item. */
-void ExpandOverviewNode(OverviewBE *overview, NodeId *node)
+void SelectOverviewNode(OverviewBE *overview, NodeId *node)
 {
   int i = item_index(overview, node);
   if (i < 0)
@@ -68,10 +68,10 @@ void ExpandOverviewNode(OverviewBE *overview, NodeId *node)
 }
 
 /* Called by Overview.focus_node. */
-void SelectOverviewNode(OverviewBE *overview, NodeId *node) { overview->focused = item_index(overview, node); }
+void FocusOverviewNode(OverviewBE *overview, NodeId *node) { overview->focused = item_index(overview, node); }
 
 /* Called by Overview.begin_selection_marking: keeps the current selection. */
-void RefreshOverview(OverviewBE *overview)
+void BeginOverviewSelectionMarking(OverviewBE *overview)
 {
   overview->marking = true;
   for (int j = 0; j < overview->count; j++)
@@ -79,10 +79,10 @@ void RefreshOverview(OverviewBE *overview)
 }
 
 /* Called by Overview.end_selection_marking. */
-void ClearOverview(OverviewBE *overview) { overview->marking = false; }
+void EndOverviewSelectionMarking(OverviewBE *overview) { overview->marking = false; }
 
 /* Called by Overview.request_add_object: adds an item when asked on the add node. */
-bool IsOverviewNodeVisible(OverviewBE *overview, NodeId *node)
+bool RequestAddOverviewObject(OverviewBE *overview, NodeId *node)
 {
   if (node->index != overview->count || overview->count == MAX_ITEMS)
     return false;
@@ -91,7 +91,7 @@ bool IsOverviewNodeVisible(OverviewBE *overview, NodeId *node)
 }
 
 /* Called by Overview.request_delete_object: deletes the node's item. */
-bool IsOverviewNodeSelected(OverviewBE *overview, NodeId *node)
+bool RequestDeleteOverviewObject(OverviewBE *overview, NodeId *node)
 {
   int i = item_index(overview, node);
   if (i < 0)
@@ -101,7 +101,7 @@ bool IsOverviewNodeSelected(OverviewBE *overview, NodeId *node)
 }
 
 /* Called by Overview.request_delete_selection: deletes the selected items, returns how many. */
-int GetOverviewCount(OverviewBE *overview)
+int DeleteOverviewSelection(OverviewBE *overview)
 {
   int deleted = 0;
   for (int j = overview->count - 1; j >= 0; j--)
@@ -113,7 +113,7 @@ int GetOverviewCount(OverviewBE *overview)
 }
 
 /* Called by Overview.get_details_field_count: the number of detail fields of the node. */
-int GetOverviewNodeIndex(OverviewBE *overview, NodeId *node) { return item_index(overview, node) < 0 ? 0 : overview->fields; }
+int GetOverviewDetailsFieldCount(OverviewBE *overview, NodeId *node) { return item_index(overview, node) < 0 ? 0 : overview->fields; }
 
 /* A slot (boost::function<void(int*)>) around a managed delegate's function pointer. */
 typedef struct { void (*callback)(int *); } DelegateSlot;

@@ -68,7 +68,7 @@ namespace MySQL.GUI.Workbench
     public unsafe System.Int32 current_entry()
     {
       // _ref is dereferenced without a check, so this needs a live handle.
-      return global::Module1.GetHistoryEntryCount(_ref.op_MemberSelection());
+      return global::Module1.GetCurrentHistoryEntry(_ref.op_MemberSelection());
     }
 
     /// <summary>
@@ -76,7 +76,7 @@ namespace MySQL.GUI.Workbench
     /// </summary>
     public unsafe void current_entry(System.Int32 index)
     {
-      global::Module1.SetHistoryFlags(_ref.op_MemberSelection(), index);
+      global::Module1.SetCurrentHistoryEntry(_ref.op_MemberSelection(), index);
     }
 
     #endregion
@@ -236,7 +236,7 @@ namespace MySQL.Workbench
     {
       // node must be non-null, and its unmanaged_object is passed to native code as a bec.NodeId
       // pointer.
-      global::Module1.ExpandOverviewNode(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
+      global::Module1.SelectOverviewNode(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
     }
 
     /// <summary>
@@ -244,7 +244,7 @@ namespace MySQL.Workbench
     /// </summary>
     public unsafe void focus_node(MySQL.Grt.NodeIdWrapper node)
     {
-      global::Module1.SelectOverviewNode(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
+      global::Module1.FocusOverviewNode(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
     }
 
     /// <summary>
@@ -256,7 +256,7 @@ namespace MySQL.Workbench
     /// </remarks>
     public unsafe void begin_selection_marking()
     {
-      global::Module1.RefreshOverview(get_unmanaged_object());
+      global::Module1.BeginOverviewSelectionMarking(get_unmanaged_object());
     }
 
     /// <summary>
@@ -264,7 +264,7 @@ namespace MySQL.Workbench
     /// </summary>
     public unsafe void end_selection_marking()
     {
-      global::Module1.ClearOverview(get_unmanaged_object());
+      global::Module1.EndOverviewSelectionMarking(get_unmanaged_object());
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ namespace MySQL.Workbench
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool request_add_object(MySQL.Grt.NodeIdWrapper node)
     {
-      return global::Module1.IsOverviewNodeVisible(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
+      return global::Module1.RequestAddOverviewObject(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
     }
 
     /// <summary>
@@ -290,7 +290,7 @@ namespace MySQL.Workbench
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool request_delete_object(MySQL.Grt.NodeIdWrapper node)
     {
-      return global::Module1.IsOverviewNodeSelected(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
+      return global::Module1.RequestDeleteOverviewObject(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
     }
 
     /// <summary>
@@ -304,7 +304,7 @@ namespace MySQL.Workbench
     public unsafe bool request_delete_selection()
     {
       // Any nonzero count, including a negative one, yields true.
-      if (global::Module1.GetOverviewCount(get_unmanaged_object()) == 0)
+      if (global::Module1.DeleteOverviewSelection(get_unmanaged_object()) == 0)
         return false;
       else
         return true;
@@ -312,7 +312,7 @@ namespace MySQL.Workbench
 
     public unsafe System.Int32 get_details_field_count(MySQL.Grt.NodeIdWrapper node)
     {
-      return global::Module1.GetOverviewNodeIndex(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
+      return global::Module1.GetOverviewDetailsFieldCount(get_unmanaged_object(), (bec.NodeId*)node.unmanaged_object);
     }
 
     #region Dispose implementation
