@@ -127,8 +127,8 @@ DelegateSlot *ConstructDelegateSlot(DelegateSlot *slot, void (*callback)(int *))
   return slot;
 }
 
-/* oal: called by DelegateSlotWrapper.destroy_slot before it deletes the memory: destroys the callback. */
-void oal(DelegateSlot *slot)
+/* Called by DelegateSlotWrapper.destroy_slot before it deletes the memory: destroys the callback. */
+void DestroyDelegateSlot(DelegateSlot *slot)
 {
   slot->callback = NULL;
   live_slot_count--;
@@ -141,9 +141,9 @@ typedef struct {
   size_t length, capacity;
 } NativeText;
 
-/* nvb: called by NativeText.ConstructString as nvb(text, true, 0): constructs an empty string in
+/* Called by NativeText.ConstructString with (text, true, 0): constructs an empty string in
    the storage the caller reserved. */
-void nvb(NativeText *text, bool built, size_t length)
+void ConstructNativeText(NativeText *text, bool built, size_t length)
 {
   text->data.text[0] = 0;
   text->length = 0;

@@ -128,9 +128,9 @@ namespace MySQL.Grt
       if (local_1 == null)
         return;
       boost.NativeDelegateSlot* local_2 = local_1;
-      // oal runs on the slot before its memory is deleted. Swapping these two calls would touch
-      // freed memory.
-      global::Module1.oal((boost.OpaqueBlob027*)local_2);
+      // DestroyDelegateSlot runs on the slot before its memory is deleted. Swapping these two
+      // calls would touch freed memory.
+      global::Module1.DestroyDelegateSlot((boost.OpaqueBlob027*)local_2);
       global::Module1.delete((void*)local_2);
       // Clearing the field stops a later call from freeing the same slot twice.
       native_slot = null;
@@ -158,7 +158,7 @@ namespace MySQL.Grt
       // a2 must point to valid memory. Its value is copied, so the delegate gets a plain bool and
       // cannot write back through a2.
       byte retval_of_a2 = *a2 ? (byte)1 : (byte)0;
-      result = global::Module1.nvp(a1);
+      result = global::Module1.NativeTextToString(a1);
       managed_delegate.Invoke(result, retval_of_a2 != 0);
     }
   }

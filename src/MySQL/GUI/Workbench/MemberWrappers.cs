@@ -162,7 +162,7 @@ namespace NativeLayouts
     public static unsafe void ConstructString(NativeText* text)
     {
       // Constructs the native string in place inside storage the caller has already reserved.
-      global::Module1.nvb(text, true, 0UL);
+      global::Module1.ConstructNativeText(text, true, 0UL);
     }
   }
 
