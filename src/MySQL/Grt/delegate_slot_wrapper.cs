@@ -124,14 +124,12 @@ namespace MySQL.Grt
       // destroy_slot is idempotent. It returns at once when no slot is held and clears native_slot
       // after freeing, so Dispose, the finalizer and the private helpers can all call it in any
       // order.
-      boost.NativeDelegateSlot* local_1 = native_slot;
-      if (local_1 == null)
+      if (native_slot == null)
         return;
-      boost.NativeDelegateSlot* local_2 = local_1;
       // DestroyDelegateSlot runs on the slot before its memory is deleted. Swapping these two
       // calls would touch freed memory.
-      global::Module1.DestroyDelegateSlot((boost.OpaqueBlob027*)local_2);
-      global::Module1.delete((void*)local_2);
+      global::Module1.DestroyDelegateSlot((boost.OpaqueBlob027*)native_slot);
+      global::Module1.delete(native_slot);
       // Clearing the field stops a later call from freeing the same slot twice.
       native_slot = null;
     }
@@ -154,12 +152,9 @@ namespace MySQL.Grt
 
     public unsafe void native_callback(NativeLayouts.NativeText* a1, bool* a2)
     {
-      string result;
       // a2 must point to valid memory. Its value is copied, so the delegate gets a plain bool and
       // cannot write back through a2.
-      byte retval_of_a2 = *a2 ? (byte)1 : (byte)0;
-      result = global::Module1.NativeTextToString(a1);
-      managed_delegate.Invoke(result, retval_of_a2 != 0);
+      managed_delegate.Invoke(global::Module1.NativeTextToString(a1), *a2);
     }
   }
 

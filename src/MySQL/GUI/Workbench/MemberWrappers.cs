@@ -212,9 +212,8 @@ namespace MySQL.Workbench
     private unsafe void DisposeUIForm()
     {
       uiform.init(null);
-      IDisposable form = uiform;
-      if (form != null)
-        form.Dispose();
+      if (uiform != null)
+        uiform.Dispose();
     }
 
     /// <summary>
