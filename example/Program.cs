@@ -5,7 +5,7 @@ using MySQL.GUI.Workbench;
 using MySQL.Grt;
 using MySQL.Workbench;
 
-// Runs each job of the library on a few items, with the stand-in for the native back end as host.
+// Runs each part of the library on a few items, with the stand-in for the native back end as host.
 static unsafe class Program
 {
   class Window : BufferedForm
